@@ -27,7 +27,7 @@ public class GameTests {
 			Assert.Equal (0.13f, icon.localScale.x);
 			Example.Step (Finger (TouchPhase.Ended, x, y));
 			Assert.Equal (0.15f, icon.localScale.x);
-			Assert.Equal (new[] { "Sound Click at (0.00, 0.00, 0.00)", "AdMob HideBanner", "LoadLevel " + levels [i] }, Engine.Lines.GetRange (0, 3));
+			Assert.Equal (new[] { "Sound Click at (0.00, 0.00, 0.00)", "AdMob HideBanner", "LoadLevel " + levels [i] }, Engine.Lines);
 			Assert.Equal (icons [i] == "KeyIcon", GameObject.Find ("Pad1") != null);
 		}
 	}
