@@ -1,7 +1,7 @@
 // The start: does the engine's part that these machines lack. It builds a scene's objects,
-// starts its scripts, sets the touches of each fixed step and steps the scripts.
+// starts its scripts, sets the touches of each frame and steps the scripts.
 //   dotnet run --project example -- SCENE [STEP ...]
-// A STEP is a number of steps with no finger down, or one step's touches: "began 100 200; ended 5 6".
+// A STEP is a number of frames with no finger down, or one frame's touches: "began 100 200; ended 5 6".
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -30,10 +30,18 @@ public static class Example {
 		Engine.Send ("Start");
 	}
 
-	// One fixed step; a LoadLevel that names one of the scenes starts it for the next step.
+	// One frame with one fixed step.
 	public static void Step (params Touch[] touches) {
+		Frame (1, touches);
+	}
+
+	// One frame, as in the engine: its fixed steps (none when frames come faster than the fixed
+	// rate, several when slower), then Update; a LoadLevel that names one of the scenes starts it for the next frame.
+	public static void Frame (int fixedSteps, params Touch[] touches) {
 		Input.touches = touches;
-		Engine.Send ("FixedUpdate");
+		for (int k = 0; k < fixedSteps; k++)
+			Engine.Send ("FixedUpdate");
+		Engine.Send ("Update");
 		string level = Engine.LevelToLoad;
 		Engine.LevelToLoad = null;
 		if (Array.IndexOf (Scenes, level) >= 0)

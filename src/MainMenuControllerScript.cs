@@ -52,7 +52,7 @@ public class MainMenuControllerScript : MonoBehaviour {
 		admob.ShowInterstitial();
 	}
 
-	void	FixedUpdate (){
+	void	Update (){
 		if (Input.touchCount > 0) {
 			foreach (Touch touch in Input.touches) {
 				if (touch.phase == TouchPhase.Began) {
@@ -67,7 +67,7 @@ public class MainMenuControllerScript : MonoBehaviour {
 					// Every icon uses the same three blocks: Began presses it, Moved restores it,
 					// and Ended launches if the release is over it. A new icon needs a copy of all
 					// three with its own name and scene.
-					if (Exp.transform.name == "FishIcon") {
+					if (Exp.collider != null && Exp.transform.name == "FishIcon") {
 						// Pressed icons shrink to 0.13. Moved and Ended set 0.15, so every icon's
 						// resting scale must be 0.15 or it will change size after a tap.
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
@@ -79,7 +79,7 @@ public class MainMenuControllerScript : MonoBehaviour {
 				}
 				// Dragging only undoes the press visually. Launching depends solely on where the
 				// touch ends, checked again by the raycast on release.
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -87,10 +87,10 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "FishIcon") {
+					if (Exp.collider != null && Exp.transform.name == "FishIcon") {
 						// The banner is hidden before every scene change made from this menu.
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						// Scene names must match the build settings exactly, spaces included.
 						// FishIcon opens "MouseLevel", while MouseIcon opens "Real Mouse Level".
 						Application.LoadLevel("MouseLevel");
@@ -101,13 +101,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "Exit") {
+					if (Exp.collider != null && Exp.transform.name == "Exit") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -115,8 +115,8 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "Exit") {
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+					if (Exp.collider != null && Exp.transform.name == "Exit") {
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						// Application.Quit has no effect in the editor, only in a built player.
 						Application.Quit();
 					}
@@ -126,13 +126,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "MouseIcon") {
+					if (Exp.collider != null && Exp.transform.name == "MouseIcon") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -140,9 +140,9 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "MouseIcon") {
+					if (Exp.collider != null && Exp.transform.name == "MouseIcon") {
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						Application.LoadLevel("Real Mouse Level");
 					}
 				}
@@ -151,13 +151,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "JumboMouseIcon") {
+					if (Exp.collider != null && Exp.transform.name == "JumboMouseIcon") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -165,9 +165,9 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "JumboMouseIcon") {
+					if (Exp.collider != null && Exp.transform.name == "JumboMouseIcon") {
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						Application.LoadLevel("JumboMice");
 					}
 				}
@@ -176,13 +176,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "JumboFishIcon") {
+					if (Exp.collider != null && Exp.transform.name == "JumboFishIcon") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -190,9 +190,9 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "JumboFishIcon") {
+					if (Exp.collider != null && Exp.transform.name == "JumboFishIcon") {
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						Application.LoadLevel("JumboFish");
 					}
 				}
@@ -201,13 +201,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "LaserIcon") {
+					if (Exp.collider != null && Exp.transform.name == "LaserIcon") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -215,9 +215,9 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "LaserIcon") {
+					if (Exp.collider != null && Exp.transform.name == "LaserIcon") {
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						Application.LoadLevel("RedDot");
 					}
 				}
@@ -226,13 +226,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "KeyIcon") {
+					if (Exp.collider != null && Exp.transform.name == "KeyIcon") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -240,9 +240,9 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "KeyIcon") {
+					if (Exp.collider != null && Exp.transform.name == "KeyIcon") {
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						Application.LoadLevel("KittyFoodPiano");
 					}
 				}
@@ -251,13 +251,13 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "Credits") {
+					if (Exp.collider != null && Exp.transform.name == "Credits") {
 						Exp.transform.localScale = new Vector2 (0.13f, 0.13f);
 						Hitted = Exp.transform.gameObject;
 						GetComponent<AudioSource> ().Play ();
 					}
 				}
-				if (touch.phase == TouchPhase.Moved) {
+				if (touch.phase == TouchPhase.Moved && Hitted != null) {
 					Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 				}
 				if (touch.phase == TouchPhase.Ended) {
@@ -265,9 +265,9 @@ public class MainMenuControllerScript : MonoBehaviour {
 					TouchedSpotInWorld = GetComponent<Camera> ().ScreenToWorldPoint (new Vector3 (resume.x, resume.y));
 					RaycastHit2D Exp = Physics2D.Raycast(GetComponent<Camera>().ScreenToWorldPoint(
 						new Vector3 (resume.x, resume.y)), transform.forward);
-					if (Exp.transform.name == "Credits") {
+					if (Exp.collider != null && Exp.transform.name == "Credits") {
 						admob.HideBanner();
-						Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
+						if (Hitted != null) Hitted.transform.localScale = new Vector2 (0.15f,0.15f);
 						Application.LoadLevel("Credits");
 					}
 				}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Must sit on an object with a Camera, since every screen-to-world conversion below calls
-/// GetComponent&lt;Camera&gt;(). Each touch that began this step triggers at most one sound, for
+/// GetComponent&lt;Camera&gt;(). Each touch that began this frame triggers at most one sound, for
 /// the pad under the most recent touch.
 /// </summary>
 public class MusicControllerScript : MonoBehaviour {
@@ -25,7 +25,7 @@ public class MusicControllerScript : MonoBehaviour {
 	
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		
 		
 		foreach( Touch t in Input.touches)

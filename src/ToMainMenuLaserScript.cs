@@ -8,7 +8,7 @@ public class ToMainMenuLaserScript : MonoBehaviour {
 
 	public float MoveSpeed = 5;
 
-	void FixedUpdate () {
+	void Update () {
 
 		foreach( Touch t in Input.touches)
 		{

@@ -18,7 +18,7 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		// Kept for the host, which changes the scene after the step.
+		// Kept for the host, which changes the scene after the frame.
 		public static void LoadLevel (string name) {
 			Engine.LevelToLoad = name;
 			Engine.Print ("LoadLevel " + name);

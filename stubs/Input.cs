@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's input, time and random numbers (UnityEngine). The host sets
-// the touches before each fixed step.
+// the touches before each frame.
 namespace UnityEngine {
 	public enum TouchPhase {
 		Began,

@@ -23,9 +23,10 @@ public class GameTests {
 			Begin ("MainMenu");
 			Transform icon = GameObject.Find (icons [i]).transform;
 			float x = 280 + i % 4 * 240, y = i < 4 ? 480 : 240;
-			Example.Step (Finger (TouchPhase.Began, x, y));
+			// Frames with no, one and two fixed steps: each touch is handled once.
+			Example.Frame (i % 3, Finger (TouchPhase.Began, x, y));
 			Assert.Equal (0.13f, icon.localScale.x);
-			Example.Step (Finger (TouchPhase.Ended, x, y));
+			Example.Frame (i % 3, Finger (TouchPhase.Ended, x, y));
 			Assert.Equal (0.15f, icon.localScale.x);
 			Assert.Equal (new[] { "Sound Click at (0.00, 0.00, 0.00)", "AdMob HideBanner", "LoadLevel " + levels [i] }, Engine.Lines);
 			Assert.Equal (icons [i] == "KeyIcon", GameObject.Find ("Pad1") != null);
@@ -33,13 +34,18 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void MenuDragRestoresTheIconAndAReleaseElsewhereLoadsNothing () {
+	public void MenuDragRestoresTheIconAndOnlyTheReleasePointLaunches () {
+		Begin ("MainMenu");
+		Example.Step (Finger (TouchPhase.Began, 640, 360));
+		Example.Step (Finger (TouchPhase.Moved, 280, 480));
+		Example.Step (Finger (TouchPhase.Ended, 280, 480));
+		Assert.Equal (new[] { "AdMob HideBanner", "LoadLevel MouseLevel" }, Engine.Lines);
 		Begin ("MainMenu");
 		Example.Step (Finger (TouchPhase.Began, 280, 480));
 		Example.Step (Finger (TouchPhase.Moved, 400, 400));
 		Assert.Equal (0.15f, GameObject.Find ("FishIcon").transform.localScale.x);
 		Example.Step (Finger (TouchPhase.Ended, 640, 360));
-		Assert.DoesNotContain (Engine.Lines, line => line.StartsWith ("LoadLevel"));
+		Assert.Equal (new[] { "Sound Click at (0.00, 0.00, 0.00)" }, Engine.Lines);
 	}
 
 	[Fact]
@@ -65,9 +71,9 @@ public class GameTests {
 	[Fact]
 	public void PianoPadPlaysTheClipUnderTheNewestTouch () {
 		Begin ("KittyFoodPiano");
-		Example.Step (Finger (TouchPhase.Began, 280, 360));
+		Example.Frame (2, Finger (TouchPhase.Began, 280, 360));
 		Example.Step (Finger (TouchPhase.Began, 640, 600));
-		Example.Step (Finger (TouchPhase.Moved, 280, 360), Finger (TouchPhase.Began, 760, 360));
+		Example.Frame (0, Finger (TouchPhase.Moved, 280, 360), Finger (TouchPhase.Began, 760, 360));
 		Assert.Equal (new[] { "Sound Note1 at (-6.00, 0.00, 0.00)", "Sound Note3 at (2.00, 0.00, 0.00)" }, Engine.Lines);
 	}
 
@@ -120,7 +126,7 @@ public class GameTests {
 	[Fact]
 	public void RedDotBackReturnsToTheMenu () {
 		Begin ("RedDot");
-		Example.Step (Finger (TouchPhase.Began, 100, 660));
+		Example.Frame (0, Finger (TouchPhase.Began, 100, 660));
 		Assert.Equal ("LoadLevel MainMenu", Engine.Lines [0]);
 		Assert.NotNull (GameObject.Find ("FishIcon"));
 	}
