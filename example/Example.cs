@@ -36,7 +36,8 @@ public static class Example {
 	}
 
 	// One frame, as in the engine: its fixed steps (none when frames come faster than the fixed
-	// rate, several when slower), then Update; a LoadLevel that names one of the scenes starts it for the next frame.
+	// rate, several when slower), then Update; a LoadLevel that names one of the scenes starts it
+	// for the next frame.
 	public static void Frame (int fixedSteps, params Touch[] touches) {
 		Input.touches = touches;
 		for (int k = 0; k < fixedSteps; k++)
