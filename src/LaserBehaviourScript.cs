@@ -3,8 +3,6 @@ using UnityEngine;
 
 public class LaserBehaviourScript : MonoBehaviour
 {
-    private float rotationOffishDeg;
-    private Vector2 rotationOfFish;
     public Vector2 currentPos;
     //Creates a new Vector 2 called "newPos"
     public Vector2 newPos;
